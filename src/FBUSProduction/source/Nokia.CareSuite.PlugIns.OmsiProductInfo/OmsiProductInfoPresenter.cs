@@ -119,6 +119,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
             {
                 view.ReportError(e.Exception, e.InformationType);
                 view.SetBusyAnimation(false, e.InformationType);
+                view.FitSectionHeightToContent(e.InformationType);
                 return;
             }
 
