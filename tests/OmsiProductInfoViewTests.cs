@@ -121,7 +121,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ContextMenuCopiesSelectedRowsAndSelectsAllBasicRows()
+        public void ContextMenuCopiesSelectedRowsAndSelectsAllRowsOfItsGrid()
         {
             using (var harness = new ViewHarness())
             {
@@ -138,7 +138,8 @@ namespace Tests
                 Assert.Equal("Operation time\t00:00:59", Clipboard.GetText());
 
                 harness.Field<ToolStripMenuItem>("selectAllToolStripMenuItem").PerformClick();
-                Assert.Equal(harness.BasicGrid.RowCount, harness.BasicGrid.SelectedRows.Count);
+                harness.Field<ToolStripMenuItem>("copyToolStripMenuItem").PerformClick();
+                Assert.Contains("Talk time\t26:03:04", Clipboard.GetText());
             }
         }
 

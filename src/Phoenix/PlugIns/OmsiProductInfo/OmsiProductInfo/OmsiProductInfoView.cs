@@ -106,7 +106,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
                 return;
             }
 
-            foreach (DataGridViewRow row in gridViewBasicInfo.Rows)
+            foreach (DataGridViewRow row in selectedGrid.Rows)
             {
                 row.Selected = true;
             }
