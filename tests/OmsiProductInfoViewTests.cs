@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Nokia.CareSuite.Reporting.ActionReporting;
@@ -53,13 +54,16 @@ namespace Tests
         }
 
         [Fact]
-        public void ExpandingUsageInfoShowsTimesAsHoursMinutesSeconds()
+        public void ExpandingUsageInfoDuringABasicReadShowsBothAndTimesAsHoursMinutesSeconds()
         {
-            using (var harness = new ViewHarness())
+            using (var harness = new ViewHarness(ViewHarness.Phone + string.Concat(Enumerable.Repeat("Note=\n", 100000))))
             {
+                harness.BasicSection.IsExpanded = true;
                 harness.Expand(harness.UsageSection);
+                harness.Expand(harness.BasicSection);
 
                 Assert.Equal(new[] { "Talk time|26:03:04", "Operation time|00:00:59" }, ViewHarness.Rows(harness.UsageGrid));
+                Assert.Equal(7, harness.BasicGrid.RowCount);
             }
         }
 

@@ -16,6 +16,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
         private readonly IPreferencesAccessor applicationPreferenceAccessor;
         private readonly IActionReporting reportSender;
         private PhoneInfo phoneInfo;
+        private PhoneInfo usagePhoneInfo;
 
         public OmsiProductInfoModel(IOmsi omsi, IPreferences preferences, IActionReporting reportSender)
         {
@@ -77,8 +78,8 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
         {
             try
             {
-                phoneInfo = omsi.GetPhoneInfo();
-                phoneInfo.BeginRead(false, HandleUsageInfoRead, phoneInfo);
+                usagePhoneInfo = omsi.GetPhoneInfo();
+                usagePhoneInfo.BeginRead(false, HandleUsageInfoRead, usagePhoneInfo);
             }
             catch (Exception e)
             {
@@ -121,7 +122,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
 
             if (sender != null)
             {
-                bool condition = phoneInfo == sender;
+                bool condition = usagePhoneInfo == sender;
 
                 try
                 {
@@ -139,7 +140,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
                 }
                 finally
                 {
-                    EndPhoneInfoOperation(condition);
+                    if (condition) { usagePhoneInfo = null; }
                 }
             }
         }
@@ -147,6 +148,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
         private void HandleStateChanged(object sender, OmsiStateChangedEventArgs e)
         {
             EndPhoneInfoOperation(true);
+            usagePhoneInfo = null;
 
             RaiseEvent(ProductStateChanged, new ProductStateChangedEventArgs(e.NewState.IsProductConnected && e.NewState.IsReady), true);
         }
