@@ -93,25 +93,25 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
 
             if (sender != null)
             {
-                bool condition = phoneInfo == sender;
+                bool isCurrentRead = phoneInfo == sender;
 
                 try
                 {
                     var basicInformation = sender.EndRead(false, result);
                     var values = new OmsiProductInfoValues(basicInformation);                    
 
-                    RaiseEvent(ReadProductInfoCompleted, new ReadProductInfoCompletedEventArgs(values, ProductInformationType.Basic), condition);
+                    RaiseEvent(ReadProductInfoCompleted, new ReadProductInfoCompletedEventArgs(values, ProductInformationType.Basic), isCurrentRead);
 
                     reportSender.Send(new ActionReport(Properties.Resources.Report_FeatureName, Properties.Resources.Report_ActionName, ActionStatus.Successful, values.ToString()));
                 }
                 catch (Exception exception)
                 {
-                    RaiseEvent(ReadProductInfoCompleted, new ReadProductInfoCompletedEventArgs(exception, ProductInformationType.Basic), condition);
+                    RaiseEvent(ReadProductInfoCompleted, new ReadProductInfoCompletedEventArgs(exception, ProductInformationType.Basic), isCurrentRead);
                     reportSender.Send(new ActionReport(Properties.Resources.Report_FeatureName, Properties.Resources.Report_ActionName, ActionStatus.Failed, exception.Message));
                 }
                 finally
                 {
-                    EndPhoneInfoOperation(condition);
+                    EndPhoneInfoOperation(isCurrentRead);
                 }
             }
         }
@@ -122,7 +122,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
 
             if (sender != null)
             {
-                bool condition = usagePhoneInfo == sender;
+                bool isCurrentRead = usagePhoneInfo == sender;
 
                 try
                 {
@@ -131,16 +131,16 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
                     var usageInfoResult = usageInformation.Read();
                     var eventArgs = new ReadProductInfoCompletedEventArgs(new OmsiProductInfoValues(usageInfoResult), ProductInformationType.Usage);
                     
-                    RaiseEvent(ReadProductInfoCompleted, eventArgs, condition);
+                    RaiseEvent(ReadProductInfoCompleted, eventArgs, isCurrentRead);
                 }
                 catch (Exception e)
                 {
-                    RaiseEvent(ReadProductInfoCompleted, new ReadProductInfoCompletedEventArgs(e, ProductInformationType.Usage), condition);
+                    RaiseEvent(ReadProductInfoCompleted, new ReadProductInfoCompletedEventArgs(e, ProductInformationType.Usage), isCurrentRead);
                     reportSender.Send(new ActionReport(Properties.Resources.Report_FeatureName, Properties.Resources.Report_ActionName, ActionStatus.Failed, e.Message));
                 }
                 finally
                 {
-                    if (condition) { usagePhoneInfo = null; }
+                    if (isCurrentRead) { usagePhoneInfo = null; }
                 }
             }
         }
