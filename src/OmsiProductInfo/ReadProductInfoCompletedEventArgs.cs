@@ -48,10 +48,9 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
         {
             try
             {
-                string toAdd = value;
-                if (!string.IsNullOrEmpty(toAdd))
+                if (!string.IsNullOrEmpty(value))
                 {
-                    Values[key] = toAdd;
+                    Values[key] = value;
                 }
             }
             catch (Exception e)

@@ -70,9 +70,9 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
 
         private string GetTimeFromSeconds(int seconds)
         {
-            TimeSpan converter = TimeSpan.FromSeconds(seconds);
+            TimeSpan time = TimeSpan.FromSeconds(seconds);
 
-            return String.Format("{0:00}:{1:00}:{2:00}", (int)converter.TotalHours, converter.Minutes, converter.Seconds);
+            return String.Format("{0:00}:{1:00}:{2:00}", (int)time.TotalHours, time.Minutes, time.Seconds);
         }
     }
 }

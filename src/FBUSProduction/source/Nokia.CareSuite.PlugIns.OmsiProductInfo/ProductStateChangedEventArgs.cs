@@ -4,9 +4,9 @@ namespace Nokia.CareSuite.PlugIns.OmsiProductInfo
 {
     class ProductStateChangedEventArgs : EventArgs 
     {
-        public ProductStateChangedEventArgs(bool state)
+        public ProductStateChangedEventArgs(bool productConnected)
         {
-            ProductConnected = state;
+            ProductConnected = productConnected;
         }
 
         public bool ProductConnected { get; private set; }
